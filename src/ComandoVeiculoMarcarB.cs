@@ -1,0 +1,61 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Runtime.Serialization;
+using Solribex.Framework.Aplicacao.Messaging;
+using Solribex.Mathematics.Model.Geographic;
+using Solribex.Maquina.Cadastro.DominioControlador.Mensagens;
+using Solribex.Maquina.Controladores.Mensagens.Controladores;
+using Solribex.Maquina.Mensagens.ModuloCapacidade.Dispositivos.Dados;
+using Solribex.Maquina.Mensagens.ModuloControlador.DispositivosControlando.Dados;
+using Solribex.Validation;
+
+namespace Solribex.Maquina.Controladores.Mensagens.Veiculo;
+
+/// <summary>
+/// Marks point B for the vehicle controller, with replies as AvisosControlador.
+/// </summary>
+[Serializable]
+public sealed class ComandoVeiculoMarcarB : RequisicaoDispositivoControlando, Command<AvisosControlador>
+{
+    public ComandoVeiculoMarcarB(IdentidadeDispositivo solicitante, IdentidadeDispositivoControlando identidade, Position2D pointB) : base(solicitante, identidade)
+    {
+        PointB = pointB;
+    }
+
+    public ComandoVeiculoMarcarB()
+    {
+        // Starts at Position2D.Zero, so a zero point can mean either unset or the origin.
+        PointB = Position2D.Zero;
+    }
+
+    private ComandoVeiculoMarcarB(SerializationInfo info, StreamingContext context)
+    {
+        Requires.NotNull(info, nameof(info));
+        // The key must match the one written in GetObjectData. Renaming PointB changes the key, so
+        // data stored under the old name no longer reads back.
+        PointB = info.GetNotNullValue<Position2D>(nameof(PointB));
+    }
+
+    [Display(Name = nameof(PointB))]
+    public Position2D PointB { get; set; }
+
+    /// <summary>
+    /// TAviso picks the controller type identity. The point passes through unchanged.
+    /// </summary>
+    public static ComandoVeiculoMarcarB Criar<TAviso>(IdentidadeDispositivo solicitante, IdentidadeDispositivo identidade, Position2D pointB)
+        where TAviso : struct
+    {
+        var identidadeTipo = FabricaIdentidadeTipoControladorVeiculo.Criar<TAviso>();
+
+        return new ComandoVeiculoMarcarB(solicitante, new IdentidadeDispositivoControlando(identidade, identidadeTipo), pointB);
+    }
+
+    protected override void GetObjectData(SerializationInfo info, StreamingContext context)
+    {
+        // The base state is written first, then the point is added under its own key.
+        base.GetObjectData(info, context);
+
+        info.AddValue<Position2D>(nameof(PointB), PointB);
+    }
+
+}
