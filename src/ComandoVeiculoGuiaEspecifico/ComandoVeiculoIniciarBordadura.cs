@@ -1,4 +1,4 @@
-using Solribex.Dominio.Mensagens.ModuloCapacidade.Dados;
+using Solribex.Maquina.Mensagens.ModuloCapacidade.Dispositivos.Dados;
 using Solribex.Framework.Aplicacao.Messaging;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens;
 using Solribex.Maquina.Controladores.Mensagens.Controladores;

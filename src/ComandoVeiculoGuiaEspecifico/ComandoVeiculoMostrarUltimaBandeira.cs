@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Runtime.Serialization;
-using Solribex.Dominio.Mensagens.ModuloCapacidade.Dados;
+using Solribex.Maquina.Mensagens.ModuloCapacidade.Dispositivos.Dados;
 using Solribex.Framework.Aplicacao.Messaging;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens;
 using Solribex.Maquina.Controladores.Mensagens.Controladores;
