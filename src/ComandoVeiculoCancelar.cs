@@ -27,6 +27,7 @@ public sealed class ComandoVeiculoCancelar : RequisicaoDispositivoControlando, C
     }
 
     private ComandoVeiculoCancelar(SerializationInfo info, StreamingContext context)
+        : base(info, context)
     {
         Requires.NotNull(info, nameof(info));
     }

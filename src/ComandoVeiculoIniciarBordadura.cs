@@ -27,6 +27,7 @@ public sealed class ComandoVeiculoIniciarBordadura : RequisicaoDispositivoContro
     }
 
     private ComandoVeiculoIniciarBordadura(SerializationInfo info, StreamingContext context)
+        : base(info, context)
     {
         Requires.NotNull(info, nameof(info));
     }

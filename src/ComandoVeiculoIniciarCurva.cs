@@ -27,6 +27,7 @@ public sealed class ComandoVeiculoIniciarCurva : RequisicaoDispositivoControland
     }
 
     private ComandoVeiculoIniciarCurva(SerializationInfo info, StreamingContext context)
+        : base(info, context)
     {
         Requires.NotNull(info, nameof(info));
     }

@@ -27,6 +27,7 @@ public sealed class ComandoVeiculoIniciarReta : RequisicaoDispositivoControlando
     }
 
     private ComandoVeiculoIniciarReta(SerializationInfo info, StreamingContext context)
+        : base(info, context)
     {
         Requires.NotNull(info, nameof(info));
     }

@@ -29,6 +29,7 @@ public sealed class ComandoVeiculoMarcarA : RequisicaoDispositivoControlando, Co
     }
 
     private ComandoVeiculoMarcarA(SerializationInfo info, StreamingContext context)
+        : base(info, context)
     {
         Requires.NotNull(info, nameof(info));
         // The key must match the one written in GetObjectData. Renaming PointA changes the key, so

@@ -29,6 +29,7 @@ public sealed class ComandoVeiculoMarcarB : RequisicaoDispositivoControlando, Co
     }
 
     private ComandoVeiculoMarcarB(SerializationInfo info, StreamingContext context)
+        : base(info, context)
     {
         Requires.NotNull(info, nameof(info));
         // The key must match the one written in GetObjectData. Renaming PointB changes the key, so

@@ -30,6 +30,7 @@ public sealed class ComandoVeiculoMarcarBordadura : RequisicaoDispositivoControl
     }
 
     private ComandoVeiculoMarcarBordadura(SerializationInfo info, StreamingContext context)
+        : base(info, context)
     {
         Requires.NotNull(info, nameof(info));
         // The key must match the one written in GetObjectData. Renaming Point changes the key, so

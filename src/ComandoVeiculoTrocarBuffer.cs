@@ -28,6 +28,7 @@ public sealed class ComandoVeiculoTrocarBuffer : RequisicaoDispositivoControland
     }
 
     private ComandoVeiculoTrocarBuffer(SerializationInfo info, StreamingContext context)
+        : base(info, context)
     {
         Requires.NotNull(info, nameof(info));
     }

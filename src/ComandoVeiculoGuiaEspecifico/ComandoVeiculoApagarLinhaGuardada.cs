@@ -70,6 +70,7 @@ public sealed class ComandoVeiculoApagarLinhaGuardada : Cadastro.DominioControla
     }
 
     private ComandoVeiculoApagarLinhaGuardada(SerializationInfo info, StreamingContext context)
+        : base(info, context)
     {
         Requires.NotNull(info, nameof(info));
 

@@ -8,6 +8,7 @@ using Solribex.Maquina.Controladores.Mensagens.Controladores;
 using Solribex.Maquina.Controladores.Mensagens.Veiculo.Enum;
 using Solribex.Maquina.Mensagens.ModuloControlador.DispositivosControlando.Dados;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
+using Solribex.Validation;
 
 namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.ControlandoVeiculoGuia;
 
@@ -53,6 +54,14 @@ public class ComandoVeiculoGuiaComandoMaquinaDeEstados : Cadastro.DominioControl
     {
         // Goes through the setter, but no handler can be attached yet, so no event is observed.
         ComandoMaquinaDeEstados = comandoMaquinaDeEstados;
+    }
+
+    protected ComandoVeiculoGuiaComandoMaquinaDeEstados(SerializationInfo info, StreamingContext context) : base(info, context)
+    {
+        Requires.NotNull(info, nameof(info));
+
+        // Reads the command under the key GetObjectData writes.
+        ComandoMaquinaDeEstados = info.GetNotNullValue<ComandoMaquinaDeEstados>(nameof(ComandoMaquinaDeEstados));
     }
 
     #endregion

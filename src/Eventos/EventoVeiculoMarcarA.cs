@@ -33,9 +33,8 @@ public sealed class EventoVeiculoMarcarA : EventoDispositivoControlando
     /// <param name="serializationInfo">Informações de Serialização.</param>
     /// <param name="streamingContext">Contexto de Serialização.</param>
     private EventoVeiculoMarcarA(SerializationInfo serializationInfo, StreamingContext streamingContext)
+        : base(serializationInfo, streamingContext)
     {
-        // This constructor does not call base(info, context), so the base identity is not restored
-        // from the stream here, even though GetObjectData writes it.
         Requires.NotNull(serializationInfo, nameof(serializationInfo));
 
         // The key must match the nameof used in GetObjectData; renaming the property changes the

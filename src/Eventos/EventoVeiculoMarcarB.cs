@@ -33,9 +33,8 @@ public sealed class EventoVeiculoMarcarB : EventoDispositivoControlando
     /// <param name="serializationInfo">Informações de Serialização.</param>
     /// <param name="streamingContext">Contexto de Serialização.</param>
     private EventoVeiculoMarcarB(SerializationInfo serializationInfo, StreamingContext streamingContext)
+        : base(serializationInfo, streamingContext)
     {
-        // No base(info, context) call, so the base identity is not read back here, even though
-        // GetObjectData writes it.
         Requires.NotNull(serializationInfo, nameof(serializationInfo));
 
         // The key is nameof(PontoB); it must match the AddValue in GetObjectData, and a rename

@@ -6,6 +6,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.Support;
 /// <summary>
 /// Informação utilizada para pinturar em sequencia paralela.
 /// </summary>
+[Serializable]
 public class InformacaoPinturaMensagens
 {
     /// <summary>

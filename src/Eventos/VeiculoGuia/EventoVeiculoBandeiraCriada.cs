@@ -35,9 +35,8 @@ public sealed class EventoVeiculoBandeiraCriada : EventoDispositivoControlando
     private EventoVeiculoBandeiraCriada(
         SerializationInfo serializationInfo,
         StreamingContext streamingContext)
+        : base(serializationInfo, streamingContext)
     {
-        // The base identity is not restored by this constructor; the base part of the stream
-        // written by GetObjectData is left unread here.
         Requires.NotNull(serializationInfo, nameof(serializationInfo));
 
         // The key must stay equal to the nameof used in GetObjectData, or older streams fail to

@@ -71,9 +71,8 @@ public sealed class EventoVeiculoBordaduraCriada : EventoDispositivoControlando
     private EventoVeiculoBordaduraCriada(
         SerializationInfo serializationInfo,
         StreamingContext streamingContext)
+        : base(serializationInfo, streamingContext)
     {
-        // No base(info, context) call, so the base identity written by GetObjectData is not read
-        // back here.
         Requires.NotNull(serializationInfo, nameof(serializationInfo));
 
         // The three keys must match those in GetObjectData; a missing key makes GetNotNullValue

@@ -35,8 +35,8 @@ public sealed class EventoVeiculoBordaduraCriadaNaoCriada
     private EventoVeiculoBordaduraCriadaNaoCriada(
         SerializationInfo serializationInfo,
         StreamingContext streamingContext)
+        : base(serializationInfo, streamingContext)
     {
-        // The base identity is not read back; only the flag below is.
         Requires.NotNull(serializationInfo, nameof(serializationInfo));
 
         // A missing or null key fails the read instead of falling back to false.

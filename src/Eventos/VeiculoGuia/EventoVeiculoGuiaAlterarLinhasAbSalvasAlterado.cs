@@ -52,8 +52,7 @@ public sealed class EventoVeiculoGuiaAlterarLinhasAbSalvasAlterado : EventoDispo
     /// <inheritdoc/>
     protected override void GetObjectData(SerializationInfo info, StreamingContext context)
     {
-        // This class, unlike its siblings, restores its base through base(info, context), so the
-        // base data written here is read back.
+        // The base data written here is read back through base(info, context).
         base.GetObjectData(info, context);
         // No null check on info here; a null info fails in the base call before this line.
         info.AddValue<ComandoVeiculoGuiaAlterarLinhasAbSalvas>(nameof(Comando), Comando);

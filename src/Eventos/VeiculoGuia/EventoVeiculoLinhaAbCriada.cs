@@ -33,8 +33,8 @@ public sealed class EventoVeiculoLinhaAbCriada : EventoDispositivoControlando
     private EventoVeiculoLinhaAbCriada(
         SerializationInfo serializationInfo,
         StreamingContext streamingContext)
+        : base(serializationInfo, streamingContext)
     {
-        // The base identity is not read back from the stream in this constructor.
         Requires.NotNull(serializationInfo, nameof(serializationInfo));
 
         // The key must match the nameof in GetObjectData; a rename breaks data already stored.

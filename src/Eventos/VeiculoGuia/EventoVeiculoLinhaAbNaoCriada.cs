@@ -30,6 +30,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.Eventos.VeiculoGuia
         private EventoVeiculoLinhaAbNaoCriada(
           SerializationInfo serializationInfo,
           StreamingContext streamingContext)
+            : base(serializationInfo, streamingContext)
         {
             Requires.NotNull<SerializationInfo>(serializationInfo, nameof(serializationInfo));
             this.TipoLinha = serializationInfo.GetNotNullValue<string>(nameof(TipoLinha));

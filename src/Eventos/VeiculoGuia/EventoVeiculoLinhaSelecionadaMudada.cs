@@ -56,8 +56,8 @@ public sealed class EventoVeiculoLinhaSelecionadaMudada : EventoDispositivoContr
     private EventoVeiculoLinhaSelecionadaMudada(
         SerializationInfo serializationInfo,
         StreamingContext streamingContext)
+        : base(serializationInfo, streamingContext)
     {
-        // The base identity is not read back; only the four fields below are.
         Requires.NotNull(serializationInfo, nameof(serializationInfo));
 
         // Each key must match its AddValue in GetObjectData; any missing key fails the whole read.

@@ -35,12 +35,13 @@ public class EventoVeiculoLinhasAbSalvas : EventoDispositivoControlando
     private EventoVeiculoLinhasAbSalvas(
         SerializationInfo serializationInfo,
         StreamingContext streamingContext)
+        : base(serializationInfo, streamingContext)
     {
         // This class is not sealed, yet the serialization constructor is private, so a derived
         // class cannot chain to it.
         Requires.NotNull(serializationInfo, nameof(serializationInfo));
 
-        // The key must match the one in GetObjectData; the base identity is not restored here.
+        // The key must match the one in GetObjectData.
         CurvasSalvas = serializationInfo.GetNotNullValue<InformacaoCurvaAB>(
             nameof(CurvasSalvas));
     }

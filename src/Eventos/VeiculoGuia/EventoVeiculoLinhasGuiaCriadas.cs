@@ -45,7 +45,7 @@ public class EventoVeiculoLinhasGuiaCriadas : EventoDispositivoControlando
         PlanejamentoCompleto = false;
     }
     private EventoVeiculoLinhasGuiaCriadas(SerializationInfo serializationInfo, StreamingContext streamingContext) :
-        base()
+        base(serializationInfo, streamingContext)
     {
         Requires.NotNull(serializationInfo);
         // Each key read here must match the name written in GetObjectData; renaming a property

@@ -51,7 +51,7 @@ public sealed class EventoVeiculoManobraCriada : EventoDispositivoControlando
     /// but every key written there must be read here.
     /// </summary>
     private EventoVeiculoManobraCriada(SerializationInfo serializationInfo, StreamingContext streamingContext) :
-        base()
+        base(serializationInfo, streamingContext)
     {
         Requires.NotNull(serializationInfo);
         Size = serializationInfo.GetNotNullValue<Metre>(nameof(Size));

@@ -39,7 +39,7 @@ public class EventoVeiculoPoligonosKdTree : EventoDispositivoControlando
     /// </summary>
     public EventoVeiculoPoligonosKdTree
         (SerializationInfo serializationInfo, StreamingContext streamingContext) :
-        base()
+        base(serializationInfo, streamingContext)
     {
         Requires.NotNull(serializationInfo);
         PoligonosTrajetoria = serializationInfo.GetNotNullValue<Collection<GeoPolygon2D>>(nameof(PoligonosTrajetoria));

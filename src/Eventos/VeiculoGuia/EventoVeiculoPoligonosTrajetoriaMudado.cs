@@ -44,9 +44,8 @@ public class EventoVeiculoPoligonosTrajetoriaMudado : EventoDispositivoControlan
     /// Construtor de serialização
     /// </summary>
     public EventoVeiculoPoligonosTrajetoriaMudado( SerializationInfo serializationInfo, StreamingContext streamingContext )
+        : base( serializationInfo, streamingContext )
     {
-        // The serialization constructor does not call a base constructor with the serialization
-        // data, so only the polygons are restored here.
         Requires.NotNull( serializationInfo, "serializationInfo" );
 
         // The key must match the one written in GetObjectData.

@@ -36,7 +36,7 @@ public class EventoVeiculoVelocidadeMudada : EventoDispositivoControlando
         Velocidade = KilometrePerHour.Zero;
     }
     private EventoVeiculoVelocidadeMudada(SerializationInfo serializationInfo, StreamingContext streamingContext) :
-        base()
+        base(serializationInfo, streamingContext)
     {
         Requires.NotNull(serializationInfo);
         // The key is the property name, so renaming Velocidade changes the stored key and older
