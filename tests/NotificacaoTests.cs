@@ -9,7 +9,6 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.Tests;
 
 public class NotificacaoTests
 {
-    private static readonly GeoPolyLine2D Linha = new(new Position2D(1, 2), new Position2D(3, 4));
 
     private static List<string> Observar(INotifyPropertyChanged alvo, Action mudar)
     {
