@@ -49,6 +49,7 @@ public class EventosTests
         var criadas = TransportarEvento(new EventoVeiculoLinhasGuiaCriadas(Alvo, linhas, 1, 0, true));
         Assert.Equal(linhas, criadas.LinhasGuia);
         Assert.Equal((1, 0, true), (criadas.SelectedLineIndex, criadas.ZeroLineIndex, criadas.PlanejamentoCompleto));
+        Assert.Equal([GeoPolyLine2D.Zero], Transportar(new EventoVeiculoLinhasGuiaCriadas()).LinhasGuia);
 
         var manobra = TransportarEvento(new EventoVeiculoManobraCriada(Alvo, new Metre(6), Ponto, new ArcDegree(90), true));
         Assert.Equal((new Metre(6), Ponto, new ArcDegree(90), true), (manobra.Size, manobra.Position, manobra.Angle, manobra.Direita));

@@ -38,8 +38,9 @@ public class EventoVeiculoLinhasGuiaCriadas : EventoDispositivoControlando
     public EventoVeiculoLinhasGuiaCriadas() : base()
     {
         // The parameterless form holds one zero line so that index 0 for both the selected and
-        // zero line still points at an existing element.
-        LinhasGuia = [GeoPolyLine2D.Zero];
+        // zero line still points at an existing element. An array, because the list a collection
+        // expression builds for IEnumerable is not serializable.
+        LinhasGuia = new[] { GeoPolyLine2D.Zero };
         SelectedLineIndex = 0;
         ZeroLineIndex = 0;
         PlanejamentoCompleto = false;
