@@ -75,7 +75,7 @@ public sealed class ComandoVeiculoApagarLinhaGuardada : Cadastro.DominioControla
         Requires.NotNull(info, nameof(info));
 
         // Key must match the one written in GetObjectData. Renaming the property changes both.
-        NomeDaLinha = info.GetNotNullValue<string>(nameof(NomeDaLinha));
+        NomeDaLinha = info.GetValue<string>(nameof(NomeDaLinha));
     }
 
     #endregion Construtores
