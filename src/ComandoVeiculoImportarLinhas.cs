@@ -63,7 +63,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo
             : base(info, context)
         {
             Requires.NotNull(info, nameof(info));
-            LinhasGuia = info.GetNotNullValue<GeoPolyLine2D[]>(nameof(LinhasGuia));
+            LinhasGuia = info.GetValue<GeoPolyLine2D[]>(nameof(LinhasGuia));
             SalvarInfoPlanejamento = info.GetNotNullValue<Boolean>(nameof(SalvarInfoPlanejamento));
         }
 

@@ -80,7 +80,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.ComandoVeiculoGuiaEsp
 
             // Both keys come from nameof and match GetObjectData. Renaming either property breaks
             // reading data stored under the old name.
-            LinhasGuia = info.GetNotNullValue<Collection<GeoPolyLine2D>>(nameof(LinhasGuia));
+            LinhasGuia = info.GetValue<Collection<GeoPolyLine2D>>(nameof(LinhasGuia));
             SalvarInfoPlanejamento = info.GetNotNullValue<bool>(nameof(SalvarInfoPlanejamento));
         }
         #endregion
