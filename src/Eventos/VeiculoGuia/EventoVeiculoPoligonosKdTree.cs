@@ -1,7 +1,3 @@
-#pragma warning disable CA1036 // Override methods on comparable types
-
-#pragma warning restore CA1036 // Override methods on comparable types
-
 using System.Collections.ObjectModel;
 using System.Runtime.Serialization;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens;
