@@ -13,7 +13,6 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
 using PropertyChanged;
-using static Solribex.Maquina.Controladores.Mensagens.Veiculo.ComandoVeiculoGuiaEspecifico.ComandoVeiculoCriarBordadura;
 
 #pragma warning disable 1591
 #pragma warning disable IDE1006 // Estilos de Nomenclatura
