@@ -65,9 +65,8 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.ComandoVeiculoGuiaEsp
         public static ComandoVeiculoManobra Criar<TAviso>(IdentidadeDispositivo solicitante, IdentidadeDispositivo identidade, bool direita)
             where TAviso : struct
         {
-            IdentidadeTipoControlador td = FabricaIdentidadeTipoControladorVeiculo.Criar<TAviso>();
-            var identidadeDispositivoControlando = new IdentidadeDispositivoControlando(identidade, td);
-            return new ComandoVeiculoManobra(solicitante, identidadeDispositivoControlando, direita);
+            IdentidadeTipoControlador identidadeTipo = FabricaIdentidadeTipoControladorVeiculo.Criar<TAviso>();
+            return new ComandoVeiculoManobra(solicitante, new IdentidadeDispositivoControlando(identidade, identidadeTipo), direita);
         }
 
         private ComandoVeiculoManobra(

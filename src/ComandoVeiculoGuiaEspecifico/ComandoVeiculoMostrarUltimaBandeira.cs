@@ -68,9 +68,8 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.ComandoVeiculoGuiaEsp
         {
             // The controller type comes from TAviso and is paired with the given device to form
             // the target identity.
-            IdentidadeTipoControlador td = FabricaIdentidadeTipoControladorVeiculo.Criar<TAviso>();
-            var identidadeDispositivoControlando = new IdentidadeDispositivoControlando(identidade, td);
-            return new ComandoVeiculoMostrarUltimaBandeira(solicitante, identidadeDispositivoControlando, posicaoBandeira);
+            IdentidadeTipoControlador identidadeTipo = FabricaIdentidadeTipoControladorVeiculo.Criar<TAviso>();
+            return new ComandoVeiculoMostrarUltimaBandeira(solicitante, new IdentidadeDispositivoControlando(identidade, identidadeTipo), posicaoBandeira);
         }
 
         private ComandoVeiculoMostrarUltimaBandeira(

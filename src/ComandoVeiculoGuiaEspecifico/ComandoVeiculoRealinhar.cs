@@ -89,9 +89,8 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.ComandoVeiculoGuiaEsp
         {
             // Same identity construction as the other guidance commands: the controller type from
             // TAviso wraps the given device identity.
-            var td = FabricaIdentidadeTipoControladorVeiculo.Criar<TAviso>();
-            var identidadeDispositivoControlando = new IdentidadeDispositivoControlando(identidade, td);
-            return new ComandoVeiculoRealinhar(solicitante, identidadeDispositivoControlando, direcaoDeRealinhamento, linhaReferencia);
+            var identidadeTipo = FabricaIdentidadeTipoControladorVeiculo.Criar<TAviso>();
+            return new ComandoVeiculoRealinhar(solicitante, new IdentidadeDispositivoControlando(identidade, identidadeTipo), direcaoDeRealinhamento, linhaReferencia);
         }
 
         private ComandoVeiculoRealinhar(

@@ -59,9 +59,8 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.ComandoVeiculoGuiaEsp
         {
             // The controller type comes from TAviso and is paired with the given device to form
             // the target identity.
-            var td = FabricaIdentidadeTipoControladorVeiculo.Criar<TAviso>();
-            var identidadeDispositivoControlando = new IdentidadeDispositivoControlando(identidade, td);
-            return new ComandoVeiculoTrocarBordaduraBuffer(solicitante, identidadeDispositivoControlando, direitaBuffer);
+            var identidadeTipo = FabricaIdentidadeTipoControladorVeiculo.Criar<TAviso>();
+            return new ComandoVeiculoTrocarBordaduraBuffer(solicitante, new IdentidadeDispositivoControlando(identidade, identidadeTipo), direitaBuffer);
         }
 
         private ComandoVeiculoTrocarBordaduraBuffer(
