@@ -107,9 +107,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo
         [DebuggerNonUserCode]
         private void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
         {
-            var eh = PropertyChanged;
-            if (eh == null) return;
-            eh(this, eventArgs);
+            PropertyChanged?.Invoke(this, eventArgs);
         }
     }
 }
