@@ -32,7 +32,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.Eventos.VeiculoGuia
           StreamingContext streamingContext)
             : base(serializationInfo, streamingContext)
         {
-            Requires.NotNull<SerializationInfo>(serializationInfo, nameof(serializationInfo));
+            Requires.NotNull(serializationInfo, nameof(serializationInfo));
             this.TipoLinha = serializationInfo.GetNotNullValue<string>(nameof(TipoLinha));
         }
 
@@ -46,10 +46,9 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.Eventos.VeiculoGuia
             StreamingContext context)
         {
             base.GetObjectData(info, context);
-            Requires.NotNull<SerializationInfo>(info, nameof(info));
-            // The key must match nameof(TipoLinha), which the deserializing constructor reads, so
-            // renaming the property or this literal separately breaks round-tripping.
-            info.AddValue<string>("TipoLinha", this.TipoLinha);
+            Requires.NotNull(info, nameof(info));
+            // The same key the deserializing constructor reads.
+            info.AddValue<string>(nameof(TipoLinha), this.TipoLinha);
         }
     }
 }

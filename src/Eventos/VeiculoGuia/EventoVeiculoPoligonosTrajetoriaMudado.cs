@@ -46,10 +46,10 @@ public class EventoVeiculoPoligonosTrajetoriaMudado : EventoDispositivoControlan
     public EventoVeiculoPoligonosTrajetoriaMudado( SerializationInfo serializationInfo, StreamingContext streamingContext )
         : base( serializationInfo, streamingContext )
     {
-        Requires.NotNull( serializationInfo, "serializationInfo" );
+        Requires.NotNull( serializationInfo, nameof(serializationInfo) );
 
         // The key must match the one written in GetObjectData.
-        PoligonosTrajetoria = serializationInfo.GetNotNullValue<Collection<InformacaoPinturaMensagens>>( "PoligonosTrajetoria" );
+        PoligonosTrajetoria = serializationInfo.GetNotNullValue<Collection<InformacaoPinturaMensagens>>( nameof(PoligonosTrajetoria) );
     }
 
     #endregion Construtores
@@ -73,9 +73,9 @@ public class EventoVeiculoPoligonosTrajetoriaMudado : EventoDispositivoControlan
         // Base data is written first, before the argument check below.
         base.GetObjectData( info, context );
 
-        Requires.NotNull( info, "info" );
+        Requires.NotNull( info, nameof(info) );
 
-        info.AddValue<Collection<InformacaoPinturaMensagens>>( "PoligonosTrajetoria", PoligonosTrajetoria );
+        info.AddValue<Collection<InformacaoPinturaMensagens>>( nameof(PoligonosTrajetoria), PoligonosTrajetoria );
     }
 
     #endregion GetObjectData
