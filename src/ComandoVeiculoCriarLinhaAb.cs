@@ -121,11 +121,11 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo
             LinhaAb = info.GetValue<GeoPolyLine2D?>(nameof(LinhaAb));
         }
 
-        public static ComandoVeiculoCriarLinhaAb Criar<TAviso>(IdentidadeDispositivo solicitante, IdentidadeDispositivo identidade, TipoDeLinha tipoDeLinha, Boolean criando, Position2D pontoA, Position2D pontoB, GeoPolyLine2D? geoPolyLine2D) where TAviso : struct
+        public static ComandoVeiculoCriarLinhaAb Criar<TAviso>(IdentidadeDispositivo solicitante, IdentidadeDispositivo identidade, TipoDeLinha tipoDeLinha, Boolean criando, Position2D pontoA, Position2D pontoB, GeoPolyLine2D? linhaAb) where TAviso : struct
         {
             var tipo = FabricaIdentidadeTipoControladorVeiculo.Criar<TAviso>();
 
-            return new ComandoVeiculoCriarLinhaAb(solicitante, new IdentidadeDispositivoControlando(identidade, tipo), tipoDeLinha, criando, pontoA, pontoB, geoPolyLine2D);
+            return new ComandoVeiculoCriarLinhaAb(solicitante, new IdentidadeDispositivoControlando(identidade, tipo), tipoDeLinha, criando, pontoA, pontoB, linhaAb);
         }
 
         protected override void GetObjectData(SerializationInfo info, StreamingContext context)

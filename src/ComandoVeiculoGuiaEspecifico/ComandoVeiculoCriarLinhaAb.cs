@@ -73,14 +73,14 @@ namespace Solribex.Maquina.Controladores.Mensagens.Veiculo.ComandoVeiculoGuiaEsp
         #region MÉTODOS PÚBLICOS
 
         /// <summary>
-        /// TAviso picks the controller type identity. geoPolyLine2D is passed straight through and
+        /// TAviso picks the controller type identity. linhaAb is passed straight through and
         /// becomes LinhaAb.
         /// </summary>
-        public static ComandoVeiculoCriarLinhaAb Criar<TAviso>(IdentidadeDispositivo solicitante, IdentidadeDispositivo identidade, GeoPolyLine2D geoPolyLine2D)
+        public static ComandoVeiculoCriarLinhaAb Criar<TAviso>(IdentidadeDispositivo solicitante, IdentidadeDispositivo identidade, GeoPolyLine2D linhaAb)
             where TAviso : struct
         {
             IdentidadeTipoControlador identidadeControlador = FabricaIdentidadeTipoControladorVeiculo.Criar<TAviso>();
-            return new ComandoVeiculoCriarLinhaAb(solicitante, new IdentidadeDispositivoControlando(identidade, identidadeControlador), geoPolyLine2D);
+            return new ComandoVeiculoCriarLinhaAb(solicitante, new IdentidadeDispositivoControlando(identidade, identidadeControlador), linhaAb);
         }
         #endregion
 
